@@ -37,6 +37,7 @@ namespace Calendar51aspx
 		public virtual bool LoadPostData(string postDataKey, NameValueCollection values) 
 		{ 
 			string presentValue = values[this.UniqueID]; 
+			if(this.CalendarMode == Calendar.DatePickerMode.Time) presentValue += values[this.UniqueID + "_Minute"];
 			Value = presentValue;
 			return false; 
 		}
@@ -172,7 +173,7 @@ namespace Calendar51aspx
 							string sMin = (tminute) < 10 ? "0" + tminute: tminute.ToString();
 							builder.Append("<option value=\":" + sMin + "\"");
 
-							if(sMinute == sMin)
+							if(sMinute == tminute.ToString())
 							{
 								builder.Append((" selected"));
 							}

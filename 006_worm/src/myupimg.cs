@@ -311,7 +311,7 @@ namespace worm
                     //保存原图
                     if (_setting == 1 || _setting == 3)
                     {
-                        time = "\\o" + System.DateTime.Now.ToShortDateString().Replace("-", "") + System.DateTime.Now.Hour.ToString() + System.DateTime.Now.Minute.ToString() + System.DateTime.Now.Second.ToString() + System.DateTime.Now.Millisecond.ToString() + ".jpg";
+                        time = "/o" + System.DateTime.Now.ToShortDateString().Replace("-", "").Replace("/", "") + System.DateTime.Now.Hour.ToString() + System.DateTime.Now.Minute.ToString() + System.DateTime.Now.Second.ToString() + System.DateTime.Now.Millisecond.ToString() + ".jpg";
                         topath = opath(_topath) + time;
 						nugyoutu = _topath + time;
                         image.Save(topath, ImageFormat.Jpeg);
@@ -320,7 +320,7 @@ namespace worm
                     //保存缩略图
                     if (_setting == 2 || _setting == 3)
                     {
-                        time = "\\t" + System.DateTime.Now.ToShortDateString().Replace("-", "") + System.DateTime.Now.Hour.ToString() + System.DateTime.Now.Minute.ToString() + System.DateTime.Now.Second.ToString() + System.DateTime.Now.Millisecond.ToString() + ".jpg";
+                        time = "/t" + System.DateTime.Now.ToShortDateString().Replace("-", "").Replace("/", "") + System.DateTime.Now.Hour.ToString() + System.DateTime.Now.Minute.ToString() + System.DateTime.Now.Second.ToString() + System.DateTime.Now.Millisecond.ToString() + ".jpg";
                         thumb_topath = opath(_topath) + time;
 						sgyoutu = _topath + time;
 
