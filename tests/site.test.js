@@ -58,6 +58,9 @@ test('the picker shows today, and the date typed or picked comes back in the lab
   await page.fill('#Calendar1_day', '');
   assert.strictEqual(await select(), '您选择的日期是：');
   assert.deepStrictEqual(await boxes(), ['', '', '']);
+
+  await page.$eval('#Calendar1', input => { input.value = '&amp;'; });
+  assert.strictEqual(await select(), '您选择的日期是：&amp;');
 });
 
 test('Upload.aspx saves a JPEG and its thumbnail, and refuses other types', async () => {

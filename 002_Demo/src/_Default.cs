@@ -24,7 +24,7 @@ namespace Demo
         }
         protected void btnSelect_Click(object sender, EventArgs e)
         {
-            lbMsg.Text = "您选择的日期是：" + Calendar1.Value;
+            lbMsg.Text = "您选择的日期是：" + HttpUtility.HtmlEncode(Calendar1.Value);
         }      
     }
 
