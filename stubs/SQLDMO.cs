@@ -1,6 +1,6 @@
 // Stand-in for the rest of SQL Server's SQL-DMO COM type library, whose COM server runs only on
 // Windows beside SQL Server and which no package registry serves. It declares just the types that
-// 003_SQLDMO/src/interop.sqldmo.cs uses, with no members: nothing calls any of them.
+// SQLDMO/interop.sqldmo.cs uses, with no members: nothing calls any of them.
 namespace SQLDMO {
 
     public interface _Restore {

@@ -1,4 +1,4 @@
-// The demo site's jobs in Chromium, as its users run them: run.sh serves 002_Demo on a free port.
+// The demo site's jobs in Chromium, as its users run them: run.sh serves Demo/ on a free port.
 const { test, before, after } = require('node:test');
 const assert = require('node:assert');
 const { spawn } = require('node:child_process');
