@@ -49,9 +49,7 @@ namespace Calendar51aspx
 		protected override void Render(HtmlTextWriter output)
 		{
 			StringBuilder builder = new StringBuilder();
-			Calendar.DatePickerMode tMode = Calendar.DatePickerMode.Date;
-
-			tMode = this.CalendarMode;
+			Calendar.DatePickerMode tMode = this.CalendarMode;
 
 			string sYear = "";
 			string sMonth = "";
@@ -105,7 +103,6 @@ namespace Calendar51aspx
 				builder.Append("<span class='DPSpan'>-</span>");
 				builder.Append("<input" + (this.ReadOnly ? " disabled" : "")
 					+ " id=\"" + this.UniqueID + "_day\" name=\"" + this.UniqueID + "_day\" class=DPDay type=text value=\"" + sDay + "\" size=2 maxlength=2 onfocus=\"return dp_focus('day');\"  onkeypress=\"return KeyFilter('number');\" onkeydown=\"return dp_keyDown('day');\" onchange=\"dp_change();\" onblur=\"dp_blur();\">\n");
-				builder.Append("");
 
 				if( (tMode & Calendar.DatePickerMode.Time) == Calendar.DatePickerMode.Time)
 				{
@@ -149,10 +146,10 @@ namespace Calendar51aspx
 
 							if(sHour == i.ToString())
 							{
-								builder.Append((" selected"));
+								builder.Append(" selected");
 							}
 
-							builder.Append((">" + i + "</option>"));
+							builder.Append(">" + i + "</option>");
 						}
 					}
 
@@ -170,15 +167,15 @@ namespace Calendar51aspx
 						else
 						{
 							int tminute = i * 5;
-							string sMin = (tminute) < 10 ? "0" + tminute: tminute.ToString();
+							string sMin = tminute < 10 ? "0" + tminute: tminute.ToString();
 							builder.Append("<option value=\":" + sMin + "\"");
 
 							if(sMinute == tminute.ToString())
 							{
-								builder.Append((" selected"));
+								builder.Append(" selected");
 							}
 
-							builder.Append((">:" + sMin + "</option>"));
+							builder.Append(">:" + sMin + "</option>");
 						}
 					}
 
