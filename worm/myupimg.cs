@@ -34,7 +34,7 @@ namespace worm
             {
                 try
                 {
-                    CurrentPath = System.Web.HttpContext.Current.Server.MapPath(FolderPathName).ToString();
+                    CurrentPath = System.Web.HttpContext.Current.Server.MapPath(FolderPathName);
                     if (!Directory.Exists(CurrentPath)) //判断文件夹是否存在
                     {
                         Directory.CreateDirectory(CurrentPath);//没有则创建文件夹
@@ -55,7 +55,7 @@ namespace worm
             {
                 try
                 {
-                    CurrentPath = System.Web.HttpContext.Current.Server.MapPath(FolderPathName).ToString();
+                    CurrentPath = System.Web.HttpContext.Current.Server.MapPath(FolderPathName);
                     if (Directory.Exists(CurrentPath))
                     {
                         Directory.Delete(CurrentPath, true);//删除文件夹和文件夹下的所有文件
@@ -76,7 +76,7 @@ namespace worm
         {
             try
             {
-                System.IO.FileInfo TargetFile = new System.IO.FileInfo(System.Web.HttpContext.Current.Server.MapPath(FilePathName).ToString());//找到此路径的文件
+                System.IO.FileInfo TargetFile = new System.IO.FileInfo(System.Web.HttpContext.Current.Server.MapPath(FilePathName));//找到此路径的文件
                 TargetFile.Delete();
             }
             catch
@@ -93,8 +93,8 @@ namespace worm
             {
                 string[] FilePathName1 = FilePathName.Split('/');
 
-                CreateFolder(FilePathName.Replace("/" + FilePathName1[FilePathName1.Length - 1].ToString(), ""));//判断并创建文件夹
-                System.IO.FileInfo TargetFile = new System.IO.FileInfo(System.Web.HttpContext.Current.Server.MapPath(FilePathName).ToString());
+                CreateFolder(FilePathName.Replace("/" + FilePathName1[FilePathName1.Length - 1], ""));//判断并创建文件夹
+                System.IO.FileInfo TargetFile = new System.IO.FileInfo(System.Web.HttpContext.Current.Server.MapPath(FilePathName));
                 if (!TargetFile.Exists)
                 {
                     System.IO.FileStream fs = TargetFile.Create();
@@ -115,7 +115,7 @@ namespace worm
         {
             try
             {
-                System.IO.DirectoryInfo TargetFolder = new System.IO.DirectoryInfo(System.Web.HttpContext.Current.Server.MapPath(FolderPathName).ToString());
+                System.IO.DirectoryInfo TargetFolder = new System.IO.DirectoryInfo(System.Web.HttpContext.Current.Server.MapPath(FolderPathName));
                 if (TargetFolder.Exists)
                 {
                     TargetFolder.Delete();
@@ -136,10 +136,9 @@ namespace worm
             try
             {
                 CreateFile(FilePathName);//新建一个文件
-                System.IO.FileStream f = new System.IO.FileStream(System.Web.HttpContext.Current.Server.MapPath(FilePathName).ToString(), System.IO.FileMode.Open, System.IO.FileAccess.ReadWrite);//以读写方式打开一个文件
+                System.IO.FileStream f = new System.IO.FileStream(System.Web.HttpContext.Current.Server.MapPath(FilePathName), System.IO.FileMode.Open, System.IO.FileAccess.ReadWrite);//以读写方式打开一个文件
                 System.IO.StreamReader r = new System.IO.StreamReader(f, System.Text.Encoding.Default);
-                string strOutput = r.ReadToEnd().ToString();//读取一个文件的字符串
-                strOutput = strOutput + WriteWord;
+                r.ReadToEnd();//读取一个文件的字符串
                 System.IO.StreamWriter w = new System.IO.StreamWriter(f, System.Text.Encoding.Default);
                 w.Write(WriteWord);//写入字符串
                 w.Close();
@@ -159,9 +158,9 @@ namespace worm
         {
             try
             {
-                System.IO.FileStream f = new System.IO.FileStream(System.Web.HttpContext.Current.Server.MapPath(FilePathName).ToString(), System.IO.FileMode.Open, System.IO.FileAccess.Read);
+                System.IO.FileStream f = new System.IO.FileStream(System.Web.HttpContext.Current.Server.MapPath(FilePathName), System.IO.FileMode.Open, System.IO.FileAccess.Read);
                 System.IO.StreamReader r = new System.IO.StreamReader(f, System.Text.Encoding.Default);
-                string strOutput = r.ReadToEnd().ToString();//读取一个文件的字符串
+                string strOutput = r.ReadToEnd();//读取一个文件的字符串
                 r.Close();
                 f.Close();
                 return strOutput;
@@ -286,10 +285,9 @@ namespace worm
             if (IsUpload(ext))
             {
               
-               string topath="", thumb_topath = "",time="",nugyoutu="",sgyoutu="";
+               string topath="", thumb_topath = "",time="",virtual_topath="",virtual_thumb_topath="";
 
                 CreateFolder(_topath);
-				byte[] file = new byte[_upfilecontrol.PostedFile.ContentLength];
 				Stream stream = _upfilecontrol.PostedFile.InputStream;
 				System.Drawing.Image image = System.Drawing.Image.FromStream(stream);
 				int oWidth = image.Width, oHeight = image.Height;
@@ -313,7 +311,7 @@ namespace worm
                     {
                         time = "/o" + System.DateTime.Now.ToShortDateString().Replace("-", "").Replace("/", "") + System.DateTime.Now.Hour.ToString() + System.DateTime.Now.Minute.ToString() + System.DateTime.Now.Second.ToString() + System.DateTime.Now.Millisecond.ToString() + ".jpg";
                         topath = opath(_topath) + time;
-						nugyoutu = _topath + time;
+						virtual_topath = _topath + time;
                         image.Save(topath, ImageFormat.Jpeg);
 						
                     }
@@ -322,12 +320,12 @@ namespace worm
                     {
                         time = "/t" + System.DateTime.Now.ToShortDateString().Replace("-", "").Replace("/", "") + System.DateTime.Now.Hour.ToString() + System.DateTime.Now.Minute.ToString() + System.DateTime.Now.Second.ToString() + System.DateTime.Now.Millisecond.ToString() + ".jpg";
                         thumb_topath = opath(_topath) + time;
-						sgyoutu = _topath + time;
+						virtual_thumb_topath = _topath + time;
 
                         b.Save(thumb_topath, ImageFormat.Jpeg);
                     }
                   
-                    return nugyoutu+ "|" + sgyoutu;
+                    return virtual_topath+ "|" + virtual_thumb_topath;
                 }
 
                 catch (Exception ex)
