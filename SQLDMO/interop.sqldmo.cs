@@ -2,7 +2,7 @@ namespace SQLDMO {
     
     
     [System.Runtime.InteropServices.ComImportAttribute()]
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(4288)))]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(4288)]
     [System.Runtime.InteropServices.GuidAttribute("10023213-E260-11CF-AE68-00AA004A34D5")]
     public interface _Restore2 : SQLDMO._Restore {
         
@@ -41,7 +41,7 @@ namespace SQLDMO {
     
     [System.Runtime.InteropServices.ComImportAttribute()]
     [System.Runtime.InteropServices.GuidAttribute("10020A06-E260-11CF-AE68-00AA004A34D5")]
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(4288)))]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(4288)]
     public interface _Rule : SQLDMO._IVSQLDMOStdObject {
         
         [System.Runtime.InteropServices.DispIdAttribute(100)]
@@ -81,7 +81,7 @@ namespace SQLDMO {
     }
     
     [System.Runtime.InteropServices.ComImportAttribute()]
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(4288)))]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(4288)]
     [System.Runtime.InteropServices.GuidAttribute("10020A16-E260-11CF-AE68-00AA004A34D5")]
     public interface _Rule2 : _Rule {
         
